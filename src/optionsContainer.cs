@@ -3,7 +3,6 @@ using System;
 using pumpkin.display;
 using pumpkin.events;
 using pumpkin.text;
-using pumpkin.tween;
 
 /*
  * Container de objetos gráficos que junta todas las opciones de juego

@@ -3,7 +3,6 @@ using System;
 using pumpkin.display;
 using pumpkin.events;
 using pumpkin.text;
-using pumpkin.tween;
 
 //script que se le pega a cada auto para que siga el path.
 //cada auto tiene este script

@@ -1,15 +1,10 @@
 using UnityEngine;
-using P31RestKit.Auth;
-using P31RestKit;
-using P31RestKit.FaceBook;
-using SimpleJSON;
 using Prime31;
 
 using System.Collections.Generic;
 
 using pumpkin.display;
 using pumpkin.events;
-using pumpkin.utils;
 public static partial class staticVars{
 
 	public static void iniAds(){

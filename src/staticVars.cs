@@ -1,12 +1,9 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-using fastJSON;
 using pumpkin.display;
-using pumpkin.net;
 using pumpkin.text;
 using pumpkin.swf;
-using pumpkin.display3D;
 
 public static partial class staticVars
 {
