@@ -33,6 +33,18 @@ namespace Host
 
 		public void Command(string line)
 		{
+			try
+			{
+				Run(line);
+			}
+			catch (FormatException e)
+			{
+				Engine.Print(e.Message);
+			}
+		}
+
+		void Run(string line)
+		{
 			string[] words = line.Trim().Split(new[] { ' ' }, 2);
 			string argument = words.Length > 1 ? words[1].Trim() : "";
 			switch (words[0])
@@ -82,7 +94,9 @@ namespace Host
 
 		static KeyCode Key(string name)
 		{
-			return (KeyCode)Enum.Parse(typeof(KeyCode), name, true);
+			KeyCode key;
+			if (!Enum.TryParse(name, true, out key)) throw new FormatException("unknown key: " + name);
+			return key;
 		}
 
 		static void Mouse(string path, params string[] types)
