@@ -58,6 +58,7 @@ namespace Host
 					Engine.Press(Key(argument));
 					Engine.Frame();
 					Engine.Release(Key(argument));
+					Engine.Frame();
 					break;
 				case "hold":
 					Engine.Press(Key(argument));
