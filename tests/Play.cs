@@ -17,6 +17,7 @@ namespace Tests
 
 		public Play(string savedPrefs = null, string obb = null)
 		{
+			UnityEngine.Random.seed = 1;
 			if (savedPrefs != null) File.WriteAllText(prefs, savedPrefs.Replace("; ", "\n"));
 			game = new Game(prefs, obb, output);
 		}
@@ -73,7 +74,7 @@ namespace Tests
 					Vector3 forward = car.rotation * new Vector3(0, 0, 1);
 					Vector3 to = (aim != null ? aim() : staticVars.path.getPointOnPath(staticVars.porcentajeActual + 0.004f)) - car.position;
 					float side = (forward.z * to.x - forward.x * to.z) / new Vector3(to.x, 0, to.z).magnitude;
-					string wanted = side > 0.05f ? "RightArrow" : side < -0.05f ? "LeftArrow" : null;
+					string wanted = side > 0.01f ? "RightArrow" : side < -0.01f ? "LeftArrow" : null;
 					if (wanted != held)
 					{
 						if (held != null) Do("release " + held);
