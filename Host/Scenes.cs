@@ -224,10 +224,10 @@ namespace Host
 
 			Trigger("coliderAuto", pivot, 1.2f, "coliderAuto");
 			string[] sides = { "izq", "der", "bot" };
-			float[] xs = { -1.2f, 1.2f, 0f }, zs = { 0f, 0f, -2.2f };
+			float[] xs = { -1.2f, 1.2f, 0f }, zs = { 0f, 0f, -2.5f }, radii = { 1f, 1f, 1.5f };
 			for (int i = 0; i < 3; i++)
 			{
-				var crash = Trigger("choque " + sides[i], pivot, 1f, "Untagged", xs[i], zs[i]).AddComponent<coliderCrash>();
+				var crash = Trigger("choque " + sides[i], pivot, radii[i], "Untagged", xs[i], zs[i]).AddComponent<coliderCrash>();
 				crash.lado = sides[i];
 				crash.auto = car;
 			}

@@ -59,6 +59,13 @@ namespace Tests
 
 		public CarControl Car { get { return staticVars.carReal.GetComponent<CarControl>(); } }
 
+		/// <summary>Aims along the road, and at the target once it is near.</summary>
+		public static Func<Vector3> Chase(Transform target)
+		{
+			return () => Vector3.Distance(target.position, staticVars.carReal.position) < 60f
+				? target.position : staticVars.path.getPointOnPath(staticVars.porcentajeActual + 0.004f);
+		}
+
 		/// <summary>
 		/// Steers as a player watching the road would: toward the path a little ahead of the car,
 		/// or toward the given point. Stops early when until holds.

@@ -52,7 +52,7 @@ namespace Tests
 			int target = Ahead();
 			Transform car = GameObject.Find("auto" + (target + 1)).transform;
 			var fade = car.GetComponent<siguePath>().materialT;
-			play.Drive(1200, () => Pivot(target).position, () => staticVars.muerteAutos[target]);
+			play.Drive(1200, Play.Chase(Pivot(target)), () => staticVars.muerteAutos[target]);
 			Assert.Equal(4, staticVars.tipoChoque);
 			play.Do("release UpArrow", "wait 30");
 			Assert.True(fade.color.a < 1f);
