@@ -68,13 +68,15 @@ namespace Tests
 
 		/// <summary>
 		/// Steers as a player watching the road would: toward the path a little ahead of the car,
-		/// or toward the given point. Stops early when until holds.
+		/// or toward the given point. Stops early when until holds. With a cruise speed it also
+		/// works the throttle to keep to it.
 		/// </summary>
-		public void Drive(int frames, Func<Vector3> aim = null, Func<bool> until = null)
+		public void Drive(int frames, Func<Vector3> aim = null, Func<bool> until = null, float cruise = 0f)
 		{
 			string held = null;
 			for (int i = 0; i < frames && (until == null || !until()); i++)
 			{
+				if (cruise > 0f) Do((staticVars.velocidadAuto < cruise ? "hold" : "release") + " UpArrow");
 				Transform car = staticVars.carReal;
 				if (car != null)
 				{
