@@ -104,7 +104,6 @@ namespace UnityEngine
 		{
 			Time.deltaTime = Time.timeScale / 60f;
 			Time.time += Time.deltaTime;
-			Time.frameCount++;
 
 			for (bool again = true; again; )
 			{
@@ -261,7 +260,6 @@ namespace UnityEngine
 		public static float deltaTime { get; internal set; }
 		public static float smoothDeltaTime { get { return deltaTime; } }
 		public static float time { get; internal set; }
-		public static int frameCount { get; internal set; }
 	}
 
 	public enum KeyCode

@@ -89,8 +89,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static void Destroy(Object obj) { DestroyImmediate(obj); }
-
 		public static void DontDestroyOnLoad(Object target)
 		{
 			GameObject go = target as GameObject ?? ((Component)target).gameObject;
@@ -152,7 +150,6 @@ namespace UnityEngine
 		public Animation animation { get { return GetComponent<Animation>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
-		public Collider collider { get { return GetComponent<Collider>(); } }
 
 		public static GameObject Find(string name)
 		{
@@ -207,7 +204,6 @@ namespace UnityEngine
 		public Animation animation { get { return gameObject.animation; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
-		public Collider collider { get { return gameObject.collider; } }
 
 		internal virtual Component Copy()
 		{
