@@ -8,10 +8,10 @@ namespace Host
 		public static int Main(string[] args)
 		{
 			string prefs = "playerprefs.prefs", obb = null;
-			for (int i = 0; i + 1 < args.Length; i += 2)
+			for (int i = 0; i < args.Length; i += 2)
 			{
-				if (args[i] == "--prefs") prefs = args[i + 1];
-				else if (args[i] == "--obb") obb = args[i + 1];
+				if (args[i] == "--prefs" && i + 1 < args.Length) prefs = args[i + 1];
+				else if (args[i] == "--obb" && i + 1 < args.Length) obb = args[i + 1];
 				else
 				{
 					Console.Error.WriteLine("usage: Host [--prefs FILE] [--obb DIR]");

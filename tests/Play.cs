@@ -18,6 +18,7 @@ namespace Tests
 		public Play(string savedPrefs = null, string obb = null)
 		{
 			UnityEngine.Random.seed = 1;
+			AppDomain.CurrentDomain.ProcessExit += (sender, e) => File.Delete(prefs);
 			if (savedPrefs != null) File.WriteAllText(prefs, savedPrefs.Replace("; ", "\n"));
 			game = new Game(prefs, obb, output);
 		}

@@ -29,6 +29,7 @@ namespace Tests
 			Assert.Contains("downloading file://" + dir, printed);
 			Assert.True(File.Exists(Path.Combine(dir, "main.1.com.gamestudio.driftracing3d.obb")));
 			Assert.Equal(1, Application.loadedLevel);
+			Directory.Delete(dir, true);
 		});
 
 		[Fact]
@@ -41,6 +42,7 @@ namespace Tests
 			string printed = play.Do("wait 40");
 			Assert.DoesNotContain("fetchOBB", printed);
 			Assert.Equal(1, Application.loadedLevel);
+			Directory.Delete(dir, true);
 		});
 	}
 }

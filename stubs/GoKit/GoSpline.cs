@@ -1,7 +1,6 @@
 // Stand-in for GoKit's spline (not GoKit's code): a Catmull-Rom curve through the nodes, or
 // straight lines between them, measured by length so that t is a fraction of the distance.
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 public class GoSpline

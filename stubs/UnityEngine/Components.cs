@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (not Unity's code): audio, camera, rendering, animation and
 // physics components. They hold their state; nothing is drawn. What a person would hear prints.
-using System;
 using System.Globalization;
 
 namespace UnityEngine
