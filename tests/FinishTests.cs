@@ -46,7 +46,7 @@ namespace Tests
 		[Fact]
 		public void Best_score_and_stars_are_only_raised_and_coins_stop_at_999() => Fresh.Run(() =>
 		{
-			var play = new Play("i coins 998; i score_track1 99999999; i stars_track1 5");
+			var play = new Play("i coins 999; i score_track1 99999999; i stars_track1 5");
 			Finish(play, 70f);
 			play.Do("release UpArrow", "wait 700");
 			int stars = StarsFor(staticVars.tiempoTotalPista);
