@@ -52,24 +52,22 @@ public class GoTweenConfig
 
 	public GoTweenConfig localRotation(Vector3 endValue, bool isRelative = false)
 	{
-		properties.Add(target =>
-		{
-			var t = (Transform)target;
-			Vector3 start = t.localEulerAngles;
-			Vector3 end = isRelative ? start + endValue : endValue;
-			return f => t.localEulerAngles = Vector3.Lerp(start, end, f);
-		});
-		return this;
+		return LocalVector(t => t.localEulerAngles, (t, v) => t.localEulerAngles = v, endValue, isRelative);
 	}
 
 	public GoTweenConfig localPosition(Vector3 endValue, bool isRelative = false)
 	{
+		return LocalVector(t => t.localPosition, (t, v) => t.localPosition = v, endValue, isRelative);
+	}
+
+	GoTweenConfig LocalVector(Func<Transform, Vector3> get, Action<Transform, Vector3> set, Vector3 endValue, bool isRelative)
+	{
 		properties.Add(target =>
 		{
 			var t = (Transform)target;
-			Vector3 start = t.localPosition;
+			Vector3 start = get(t);
 			Vector3 end = isRelative ? start + endValue : endValue;
-			return f => t.localPosition = Vector3.Lerp(start, end, f);
+			return f => set(t, Vector3.Lerp(start, end, f));
 		});
 		return this;
 	}

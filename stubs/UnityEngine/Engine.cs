@@ -21,7 +21,7 @@ namespace UnityEngine
 		internal static readonly List<string> sceneNames = new List<string>();
 		static readonly List<Action> sceneBuilders = new List<Action>();
 		internal static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
-		static readonly Dictionary<long, Collider[]> contacts = new Dictionary<long, Collider[]>();
+		static Dictionary<long, Collider[]> contacts = new Dictionary<long, Collider[]>();
 		static int pendingLevel = -1;
 		internal static int loadedLevel;
 		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
@@ -134,10 +134,15 @@ namespace UnityEngine
 
 			previousKeys.Clear();
 			previousKeys.UnionWith(keys);
+			Sweep();
+			if (pendingLevel >= 0) SwitchLevel();
+		}
+
+		static void Sweep()
+		{
 			objects.RemoveAll(o => o.destroyed);
 			behaviours.RemoveAll(b => b.destroyed);
 			colliders.RemoveAll(c => c.destroyed);
-			if (pendingLevel >= 0) SwitchLevel();
 		}
 
 		// As in Unity, a script's exception is logged and the frame goes on.
@@ -153,9 +158,7 @@ namespace UnityEngine
 			pendingLevel = -1;
 			foreach (GameObject go in objects.ToArray())
 				if (go.transform.parent == null && !go.keepOnLoad) Object.DestroyImmediate(go);
-			objects.RemoveAll(o => o.destroyed);
-			behaviours.RemoveAll(b => b.destroyed);
-			colliders.RemoveAll(c => c.destroyed);
+			Sweep();
 			contacts.Clear();
 			loadedLevel = index;
 			sceneBuilders[index]();
@@ -192,9 +195,8 @@ namespace UnityEngine
 					if (dx * dx + dz * dz <= reach * reach) now[Key(all[i], all[j])] = new[] { all[i], all[j] };
 				}
 			}
-			var before = new Dictionary<long, Collider[]>(contacts);
-			contacts.Clear();
-			foreach (var pair in now) contacts[pair.Key] = pair.Value;
+			var before = contacts;
+			contacts = now;
 			foreach (var pair in before)
 				if (!now.ContainsKey(pair.Key) && !pair.Value[0].destroyed && !pair.Value[1].destroyed) Send(pair.Value[0], pair.Value[1], false);
 			foreach (var pair in now)
@@ -209,19 +211,19 @@ namespace UnityEngine
 
 		static void Send(Collider a, Collider b, bool enter)
 		{
-			foreach (Component c in a.gameObject.components.ToArray())
+			Notify(a, b, enter);
+			Notify(b, a, enter);
+		}
+
+		// OnTriggerEnter/Exit go to every script on the collider's object.
+		static void Notify(Collider self, Collider other, bool enter)
+		{
+			foreach (Component c in self.gameObject.components.ToArray())
 			{
 				MonoBehaviour m = c as MonoBehaviour;
 				if (m == null || m.destroyed) continue;
 				Action<Collider> handler = enter ? m.triggerEnter : m.triggerExit;
-				if (handler != null) Call(() => handler(b));
-			}
-			foreach (Component c in b.gameObject.components.ToArray())
-			{
-				MonoBehaviour m = c as MonoBehaviour;
-				if (m == null || m.destroyed) continue;
-				Action<Collider> handler = enter ? m.triggerEnter : m.triggerExit;
-				if (handler != null) Call(() => handler(a));
+				if (handler != null) Call(() => handler(other));
 			}
 		}
 	}
