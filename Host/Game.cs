@@ -76,7 +76,8 @@ namespace Host
 					Mouse(argument, MouseEvent.MOUSE_UP);
 					break;
 				case "show":
-					Engine.Print(stage == null ? "(no stage)" : stage.describe().TrimEnd());
+					Stage shown = stage;
+					Engine.Print(shown == null ? "(no stage)" : shown.describe().TrimEnd());
 					break;
 				case "suspend":
 					Engine.SendApplicationPause(true);
@@ -102,7 +103,8 @@ namespace Host
 
 		static void Mouse(string path, params string[] types)
 		{
-			MovieClip clip = stage == null ? null : stage.findClip(path);
+			Stage shown = stage;
+			MovieClip clip = shown == null ? null : shown.findClip(path);
 			if (clip == null)
 			{
 				Engine.Print("no visible clip: " + path);
