@@ -60,7 +60,7 @@ public class UniSwfControlLoader : MonoBehaviour
 		loadingMC.y = Screen.height/2f;
 		staticVars.loadingMC=loadingMC;
 		
-		barraMC.scaleX=0;
+		bar.scaleX=0;
 		
 		splash.scaleY = Screen.height/640f;
 		splash.scaleX = Screen.width/1136f;
@@ -72,7 +72,7 @@ public class UniSwfControlLoader : MonoBehaviour
 		staticVars.exitMC.x = Screen.width/2f;
 		staticVars.exitMC.y = Screen.height/2f;
 		
-		barraMC.scaleX=0;
+		bar.scaleX=0;
 		
 		playb.visible=false;
 		

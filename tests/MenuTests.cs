@@ -11,6 +11,7 @@ namespace Tests
 			var play = new Play();
 			string printed = play.Do("wait 180");
 			Assert.Equal(0.5f, play.Clip("barra/bar").scaleX, 1);
+			Assert.Equal(1f, play.Clip("barra").scaleX);
 			for (int i = 1; i <= 9; i++) Assert.Contains("sound: splash s" + i, printed);
 			Assert.Null(play.Clip("playb"));
 			Assert.Contains("open url: http://www.gameportal.example?", play.Do("click webb"));
