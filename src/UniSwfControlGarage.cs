@@ -286,13 +286,13 @@ public class UniSwfControlGarage : MonoBehaviour {
 				// just refreshes the current track's score and stars.
 				starsMC.gotoAndStop("finStars"+0);
 				
-				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[indexPista-1].ToString());
+				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 				
-				if(staticVars.starsLevels[indexPista-1] > 0){
+				if(staticVars.starsLevels[nivelPista()-1] > 0){
 					// The stars clip plays from finStars0. Update stops it on the label saved in
 					// playStars, so a track with 2 stars halts at "finStars2".
 					starsMC.gotoAndPlay("finStars0");
-					playStars = "finStars"+staticVars.starsLevels[indexPista-1];
+					playStars = "finStars"+staticVars.starsLevels[nivelPista()-1];
 				}
 		}
 	}
@@ -327,8 +327,8 @@ public class UniSwfControlGarage : MonoBehaviour {
 		}else if(staticVars.faseMenu == 3){
 			
 			
-			// indexPista stays within 1 to 6, and texturas, texturasLock, starsLevels and
-			// scoreLevels are indexed with indexPista-1.
+			// indexPista stays within 1 to 6; texturas and texturasLock are indexed with
+			// indexPista-1, starsLevels and scoreLevels with nivelPista()-1.
 			if(indexPista < 6){
 				indexPista = indexPista+1;
 				
@@ -359,11 +359,11 @@ public class UniSwfControlGarage : MonoBehaviour {
 				
 				starsMC.gotoAndStop("finStars"+0);
 			
-				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[indexPista-1].ToString());
+				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 				
-				if(staticVars.starsLevels[indexPista-1] > 0){
+				if(staticVars.starsLevels[nivelPista()-1] > 0){
 					starsMC.gotoAndPlay("finStars0");
-					playStars = "finStars"+staticVars.starsLevels[indexPista-1];
+					playStars = "finStars"+staticVars.starsLevels[nivelPista()-1];
 				}
 		}
 	}
@@ -376,6 +376,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 		// then marks the car unlocked and refreshes the panel.
 		if(staticVars.coins >= staticVars.autos[indexCar].getCost()){
 			enCambio = true;
+			staticVars.coins -= staticVars.autos[indexCar].getCost();
 			PlayerPrefs.SetInt("coins",(int)staticVars.coins);
 			// The unlock is stored per car index, for example "auto2_creado" for the third car.
 			PlayerPrefs.SetInt("auto"+indexCar+"_creado",1);
@@ -470,13 +471,13 @@ public class UniSwfControlGarage : MonoBehaviour {
 			tituloMC.visible=false;
 			starsContainerMC.visible = true;
 			
-			scoreMC.text = staticVars.configScore(staticVars.scoreLevels[0].ToString());
+			scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 			
 			starsMC.gotoAndStop("finStars"+0);
 			
-			if(staticVars.starsLevels[indexPista-1] > 0){
+			if(staticVars.starsLevels[nivelPista()-1] > 0){
 				starsMC.gotoAndPlay("finStars0");
-				playStars = "finStars"+staticVars.starsLevels[0];
+				playStars = "finStars"+staticVars.starsLevels[nivelPista()-1];
 			}
 			
 			
@@ -544,6 +545,14 @@ public class UniSwfControlGarage : MonoBehaviour {
 		        }
 			}
 		}
+	}
+	
+	// The level that playGame loads for the selector position: on PC, 1, 3 and 4 play 2, 4 and 5.
+	private int nivelPista(){
+		if(staticVars.pcVersion && (indexPista == 1 || indexPista == 3 || indexPista == 4)){
+			return indexPista+1;
+		}
+		return indexPista;
 	}
 	
 	private void ocultaMenu(){

@@ -19,7 +19,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void Goal_switches_to_the_end_camera_gives_stars_by_time_saves_them_and_retry_reloads() => Fresh.Run(() =>
+		public void Goal_switches_to_the_end_camera_gives_stars_by_time_saves_them_and_track_select_shows_them() => Fresh.Run(() =>
 		{
 			var play = new Play();
 			Finish(play, 0f);
@@ -37,14 +37,14 @@ namespace Tests
 			Assert.Equal(49, play.Clip("goalMC/mc").currentFrame);
 			Assert.Equal("finStars" + stars, play.Clip("mc/score/starsC/stars").currentLabel);
 			Assert.False(play.Clip("mc/score/starsC/stars").isPlaying);
-			play.Do("click retryMC", "wait 30");
-			Assert.Equal(4, Application.loadedLevel);
-			Assert.Equal("70", play.Text("topCenter", "timet"));
-			Assert.Equal(0f, staticVars.score);
+			string score = play.Text("mc/score", "texto");
+			play.Do("click continueMC", "wait 30", "click botRight/playb", "wait 40");
+			Assert.Equal(score, play.Text("starsContainer", "scoret"));
+			Assert.Equal("finStars" + stars, play.Clip("starsC/stars").currentLabel);
 		});
 
 		[Fact]
-		public void Best_score_and_stars_are_only_raised_and_coins_stop_at_999() => Fresh.Run(() =>
+		public void Best_score_and_stars_are_only_raised_coins_stop_at_999_and_retry_reloads() => Fresh.Run(() =>
 		{
 			var play = new Play("i coins 999; i score_track1 99999999; i stars_track1 5");
 			Finish(play, 70f);
@@ -56,6 +56,10 @@ namespace Tests
 			Assert.Contains("i stars_track1 5", play.Saved);
 			Assert.Contains("i coins 999", play.Saved);
 			Assert.Equal(999f, staticVars.coins);
+			play.Do("click retryMC", "wait 30");
+			Assert.Equal(4, Application.loadedLevel);
+			Assert.Equal("70", play.Text("topCenter", "timet"));
+			Assert.Equal(0f, staticVars.score);
 		});
 	}
 }

@@ -38,9 +38,9 @@ namespace Tests
 		});
 
 		[Fact]
-		public void Enough_coins_unlock_a_car_and_the_unlock_is_saved() => Fresh.Run(() =>
+		public void Unlocking_takes_the_cost_saves_it_and_too_few_coins_leave_a_car_locked() => Fresh.Run(() =>
 		{
-			var play = new Play("i coins 30");
+			var play = new Play("i coins 40");
 			play.Garage();
 			play.Do("click rightb", "wait 30", "click unlockb", "wait 30");
 			Assert.Equal("fin", play.Clip("botCenter").getChildByName<pumpkin.display.MovieClip>("candado").currentLabel);
@@ -49,23 +49,21 @@ namespace Tests
 			Assert.NotNull(play.Clip("botRight/playb"));
 			Assert.Contains("i auto1_creado 1", play.Saved);
 			Assert.Equal(1, staticVars.autos[1].getUnlock());
-		});
-
-		[Fact]
-		public void Too_few_coins_leave_the_car_locked() => Fresh.Run(() =>
-		{
-			var play = new Play("i coins 9");
-			play.Garage();
 			play.Do("click rightb", "wait 30", "click unlockb", "wait 30");
+			Assert.Contains("i coins 5", play.Saved);
+			Assert.Equal("005", play.Text("topRight", "puntost"));
+			play.Do("click rightb", "wait 30", "click unlockb", "wait 30");
+			Assert.Equal("BERINGAR  TURBO", play.Text("topCenter", "namet"));
 			Assert.Equal("ini", play.Clip("candado").currentLabel);
 			Assert.Null(play.Clip("botRight/playb"));
-			Assert.Contains("i auto1_creado 0", play.Saved);
+			Assert.Contains("i auto3_creado 0", play.Saved);
+			Assert.Contains("i coins 5", play.Saved);
 		});
 
 		[Fact]
 		public void Track_select_shows_best_score_and_stars_and_play_loads_the_track() => Fresh.Run(() =>
 		{
-			var play = new Play("i score_track0 1234; i stars_track0 3");
+			var play = new Play("i score_track1 1234; i stars_track1 3");
 			play.Garage();
 			play.Do("click botRight/playb", "wait 40");
 			Assert.Equal("00001234", play.Text("starsContainer", "scoret"));
@@ -82,7 +80,7 @@ namespace Tests
 		[Fact]
 		public void Pc_build_browses_tracks_1_3_4_6_and_plays_them_as_2_4_5_6() => Fresh.Run(() =>
 		{
-			var play = new Play();
+			var play = new Play("i score_track3 5678");
 			play.Garage();
 			play.Do("click botRight/playb", "wait 5");
 			var selector = GameObject.Find("selectorPistas").renderer.material;
@@ -95,6 +93,7 @@ namespace Tests
 			Assert.Equal("track 1, track 3, track 4, track 6, track 6", shown);
 			play.Do("click leftb", "click leftb");
 			Assert.Equal("track 3", selector.mainTexture.name);
+			Assert.Equal("00005678", play.Text("starsContainer", "scoret"));
 			play.Do("click botRight/playb", "wait 10");
 			Assert.Equal("pista04", SceneName());
 			Assert.Equal(4, staticVars.currentLevel);
