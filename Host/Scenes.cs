@@ -257,7 +257,6 @@ namespace Host
 			GameObject car = Make("car", root);
 			var control = car.AddComponent<CarControl>();
 			car.AddComponent<Rigidbody>();
-			control.acelerationMid = 0.07f;
 			if (turbo)
 			{
 				control.maxVel = 100f;

@@ -29,7 +29,7 @@ public class CarControl : MonoBehaviour {
 	public float maxDobladaNormal = 1.2f;
 	public float aceleration = 0.05f;
 	public float acelerationMin = 0.05f;
-	public float acelerationMid = 0.007f;
+	public float acelerationMid = 0.07f;
 	public float acelerationMax = 0.1f;
 	public float maxVel = 90f;
 	public float maxDerrapeVel = 35f;
