@@ -109,7 +109,7 @@ public class CarSoundManager : MonoBehaviour {
 	}
 
 	public void PlayCrash(){
-		int index = (int)(Random.value * (crashes.Count-1));
+		int index = Random.Range(0, crashes.Count);
 		crashes[index].Play();
 	}
 

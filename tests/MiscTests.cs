@@ -34,6 +34,8 @@ namespace Tests
 			play.Do("wait 15");
 			Assert.False(skid.isPlaying);
 			Assert.Equal(1f, skid.volume);
+			string heard = play.Drive(15000, until: () => play.Car.ganaste);
+			for (int i = 1; i <= 3; i++) Assert.Contains("sound: crash" + i, heard);
 		});
 
 		[Fact]

@@ -70,11 +70,11 @@ namespace Tests
 		/// <summary>
 		/// Steers as a player watching the road would: toward the path a little ahead of the car,
 		/// or toward the given point. Stops early when until holds. With a cruise speed it also
-		/// works the throttle to keep to it.
+		/// works the throttle to keep to it. Gives back what it printed.
 		/// </summary>
-		public void Drive(int frames, Func<Vector3> aim = null, Func<bool> until = null, float cruise = 0f)
+		public string Drive(int frames, Func<Vector3> aim = null, Func<bool> until = null, float cruise = 0f)
 		{
-			string held = null;
+			string held = null, printed = "";
 			for (int i = 0; i < frames && (until == null || !until()); i++)
 			{
 				if (cruise > 0f) Do((staticVars.velocidadAuto < cruise ? "hold" : "release") + " UpArrow");
@@ -92,9 +92,10 @@ namespace Tests
 						held = wanted;
 					}
 				}
-				Do("wait 1");
+				printed += Do("wait 1");
 			}
 			if (held != null) Do("release " + held);
+			return printed;
 		}
 	}
 }
