@@ -322,7 +322,10 @@ namespace Host
 
 			GameObject guide = Make("guia", root);
 			var limit = guide.AddComponent<limiteGiroAuto>();
-			limit.limite = Trigger("limite", guide, roadHalfWidth, "coliderLimiteBot");
+			// limiteGiroAuto moves this point along the path; its road-wide trigger lies behind it, so the
+			// trigger's front edge is the limit. It starts behind the car, clear of the rear sensors.
+			limit.limite = Make("limite", guide, 0, 0, -14f);
+			Trigger("limiteBorde", limit.limite, roadHalfWidth, "coliderLimiteBot", 0, -roadHalfWidth);
 			return root;
 		}
 	}

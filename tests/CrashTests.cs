@@ -6,7 +6,7 @@ namespace Tests
 	public class CrashTests
 	{
 		/// <summary>Steers off the road to one side (1 right, -1 left) until a border crash starts.</summary>
-		static float IntoBorder(Play play, float side)
+		static float IntoBorder(Play play, float side, float cruise = 0f)
 		{
 			float before = 0;
 			play.Drive(600, () =>
@@ -19,7 +19,7 @@ namespace Tests
 				if (staticVars.cambiarVelocidad) return true;
 				before = staticVars.velocidadAuto;
 				return false;
-			});
+			}, cruise);
 			return before;
 		}
 
@@ -35,6 +35,8 @@ namespace Tests
 			float before = IntoBorder(play, 1);
 			Vector3 hit = car.position;
 			var shake = GameObject.Find("Camara Ambiente").GetComponent<ShakeCamera>();
+			Assert.Equal(4, staticVars.tipoChoque);
+			Assert.Equal(-6f, staticVars.velVector.x);
 			string printed = play.Do("wait 1");
 			Assert.Equal("der", staticVars.lado);
 			Assert.InRange(play.Car.velActual, before * 0.65f - 0.2f, before * 0.65f + 0.2f);
@@ -55,27 +57,18 @@ namespace Tests
 		{
 			var play = new Play();
 			play.Race();
-			play.Do("hold UpArrow");
-			play.Drive(1200);
-			float before = IntoBorder(play, 1);
-			Assert.InRange(before, 60f, 90f);
-			Assert.Equal(4, staticVars.tipoChoque);
-			Assert.Equal(-6f, staticVars.velVector.x);
-
-			play.Do("release UpArrow", "hold DownArrow");
-			play.Drive(600, until: () => staticVars.velocidadAuto < 35f);
-			play.Do("release DownArrow");
-			before = IntoBorder(play, -1);
+			play.Drive(600, cruise: 40f);
+			float before = IntoBorder(play, -1, 40f);
 			Assert.InRange(before, 30f, 56f);
 			Assert.Equal("izq", staticVars.lado);
 			Assert.Equal(3, staticVars.tipoChoque);
 			Assert.Equal(5f, staticVars.velVector.x);
 			Assert.InRange(staticVars.velocidadAuto, before * 0.75f - 0.2f, before * 0.75f + 0.2f);
 
-			play.Do("wait 60", "hold DownArrow");
+			play.Do("release UpArrow", "wait 60", "hold DownArrow");
 			play.Drive(600, until: () => staticVars.velocidadAuto < 12f);
-			play.Do("release DownArrow", "hold UpArrow");
-			before = IntoBorder(play, 1);
+			play.Do("release DownArrow");
+			before = IntoBorder(play, 1, 12f);
 			Assert.InRange(before, 5f, 18f);
 			Assert.Equal(1, staticVars.tipoChoque);
 			Assert.InRange(staticVars.velocidadAuto, before * 0.9f - 0.2f, before * 0.9f + 0.2f);

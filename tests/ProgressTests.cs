@@ -17,24 +17,31 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Right_after_the_countdown_steering_follows_the_keys_and_position_6_is_finished() => Fresh.Run(() =>
+		{
+			var play = new Play();
+			play.Race(3);
+			Assert.Equal(6, staticVars.currentLevel);
+			play.Do("hold UpArrow", "wait 20");
+			float yaw = staticVars.carReal.eulerAngles.y;
+			play.Do("hold LeftArrow", "wait 10", "release LeftArrow", "wait 1");
+			Assert.InRange(staticVars.carReal.eulerAngles.y - yaw, -20f, -5f);
+			yaw = staticVars.carReal.eulerAngles.y;
+			play.Do("hold RightArrow", "wait 10", "release RightArrow", "wait 1");
+			Assert.InRange(staticVars.carReal.eulerAngles.y - yaw, 5f, 20f);
+			play.Drive(15000, until: () => play.Car.ganaste);
+			Assert.True(play.Car.ganaste);
+		});
+
+		[Fact]
 		public void The_guide_follows_the_car_as_progress_and_limits_steering_where_it_touches() => Fresh.Run(() =>
 		{
 			var play = new Play();
 			play.Race();
-			play.Do("wait 1");
-			Assert.True(staticVars.deneterColiderLimite);
-			Assert.NotEqual(0, staticVars.sinGiro);
-			string away = staticVars.sinGiro == 1 ? "RightArrow" : "LeftArrow";
-			float yaw = staticVars.carReal.eulerAngles.y;
-			play.Do("hold " + away, "wait 4", "release " + away, "wait 1");
-			float turned = staticVars.carReal.eulerAngles.y - yaw;
-			Assert.InRange(staticVars.sinGiro == 1 ? -turned : turned, 2f, 10f);
-
-			play.Do("hold UpArrow", "wait 300");
-			Assert.Equal(0, staticVars.sinGiro);
+			play.Do("hold UpArrow");
 			play.Drive(700);
 			Transform limit = GameObject.Find("limite").transform;
-			Assert.InRange(Flat(limit.position - staticVars.carReal.position), 8f, 20f);
+			Assert.InRange(Flat(limit.position - staticVars.carReal.position), 2f, 8f);
 			Assert.InRange(Flat(limit.position - staticVars.path.getPointOnPath(staticVars.porcentajeActual)), 0f, 2f);
 
 			play.Do("release UpArrow", "hold DownArrow", "wait 400");
@@ -43,6 +50,12 @@ namespace Tests
 			float progress = staticVars.porcentajeActual;
 			play.Do("wait 120");
 			Assert.Equal(progress, staticVars.porcentajeActual);
+
+			play.Do("release DownArrow", "hold UpArrow", "wait 60", "release UpArrow", "hold LeftArrow", "wait 200", "release LeftArrow", "hold DownArrow", "wait 400", "release DownArrow");
+			Assert.Equal(2, staticVars.sinGiro);
+			float yaw = staticVars.carReal.eulerAngles.y;
+			play.Do("hold LeftArrow", "wait 4", "release LeftArrow", "wait 1");
+			Assert.InRange(staticVars.carReal.eulerAngles.y - yaw, 2f, 10f);
 		});
 
 		[Fact]
@@ -92,7 +105,7 @@ namespace Tests
 			var play = new Play();
 			play.Race();
 			play.Do("hold UpArrow");
-			play.Drive(4000, until: () => Distance("checkpoint1") < 250f);
+			play.Drive(4000, until: () => Distance("checkpoint1") < 200f);
 			play.Do("release UpArrow", "hold DownArrow");
 			play.Drive(600, until: () => staticVars.velocidadAuto < 12f);
 			play.Do("release DownArrow");

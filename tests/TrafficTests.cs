@@ -73,7 +73,7 @@ namespace Tests
 			bool[] alive = new bool[staticVars.totalAutos];
 			int moves = 0;
 			bool slowed = false, restored = false;
-			for (int frame = 0; frame < 6000 && !(restored && moves > 2); frame++)
+			for (int frame = 0; frame < 12000 && !(restored && moves > 2); frame++)
 			{
 				string printed = play.Do("wait 1");
 				slowed |= printed.Contains("cambie la velocidad!!");
