@@ -141,7 +141,6 @@ namespace Host
 
 		static void Track()
 		{
-			if (staticVars.path == null) staticVars.inicializaPista();
 			GoSpline path = staticVars.path;
 
 			GameObject camera = Make("camara2D");
@@ -248,7 +247,7 @@ namespace Host
 			props.createObjects = true;
 		}
 
-		// The player's car: see ../shared/DESIGN.md, "The player's car prefabs".
+		// The player's car: its body, sounds, particles and trigger sensors, the cameras and the guide.
 		static GameObject Car(string name, bool turbo)
 		{
 			GameObject root = Make(name);

@@ -40,7 +40,7 @@ public class GoTweenConfig
 	internal readonly List<Func<object, Action<float>>> properties = new List<Func<object, Action<float>>>();
 	internal GoEaseType easeType = GoEaseType.Linear;
 
-	public GoTweenConfig positionPath(GoSpline path, bool isRelative = false)
+	public GoTweenConfig positionPath(GoSpline path)
 	{
 		properties.Add(target =>
 		{
@@ -78,8 +78,7 @@ public class GoTweenConfig
 		{
 			var m = (Material)target;
 			Color start = m.color;
-			Color end = isRelative ? new Color(start.r + endValue.r, start.g + endValue.g, start.b + endValue.b, start.a + endValue.a) : endValue;
-			return f => m.color = Color.Lerp(start, end, f);
+			return f => m.color = Color.Lerp(start, endValue, f);
 		});
 		return this;
 	}
@@ -93,7 +92,6 @@ public class GoTweenConfig
 
 public abstract class AbstractGoTween
 {
-	public GoTweenState state { get; protected set; }
 	protected Action<AbstractGoTween> onComplete;
 
 	public AbstractGoTween setOnCompleteHandler(Action<AbstractGoTween> onComplete)
@@ -119,7 +117,6 @@ public class GoTween : AbstractGoTween
 		this.duration = duration;
 		easeType = config.easeType;
 		foreach (var property in config.properties) setters.Add(property(target));
-		state = GoTweenState.Running;
 	}
 
 	internal void Advance(float deltaTime)
@@ -135,14 +132,12 @@ public class GoTween : AbstractGoTween
 		float eased = easeType == GoEaseType.SineOut ? (float)Math.Sin(t * Math.PI / 2) : t;
 		foreach (Action<float> set in setters) set(eased);
 		if (elapsed < duration) return;
-		state = GoTweenState.Complete;
 		Go.Remove(this);
 		if (onComplete != null) onComplete(this);
 	}
 
 	public override void destroy()
 	{
-		state = GoTweenState.Destroyed;
 		Go.Remove(this);
 	}
 }

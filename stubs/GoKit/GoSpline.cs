@@ -1,5 +1,5 @@
-// Stand-in for GoKit's spline (not GoKit's code): a Catmull-Rom curve through the nodes, or
-// straight lines between them, measured by length so that t is a fraction of the distance.
+// Stand-in for GoKit's spline (not GoKit's code): a Catmull-Rom curve through the nodes, measured
+// by length so that t is a fraction of the distance.
 using System;
 using UnityEngine;
 
@@ -8,13 +8,11 @@ public class GoSpline
 	const int stepsPerSegment = 8;
 
 	readonly Vector3[] nodes;
-	readonly GoSplineType splineType;
 	float[] lengths;
 
 	public GoSpline(Vector3[] nodes, bool useStraightLines = false)
 	{
 		this.nodes = nodes;
-		splineType = useStraightLines ? GoSplineType.StraightLine : GoSplineType.CatmullRom;
 	}
 
 	/// <summary>Measures the curve; getPointOnPath builds it first when this was not called.</summary>
@@ -54,7 +52,6 @@ public class GoSpline
 		int segment = Math.Min((int)position, last - 1);
 		float u = position - segment;
 		Vector3 p1 = nodes[segment], p2 = nodes[segment + 1];
-		if (splineType == GoSplineType.StraightLine) return Vector3.Lerp(p1, p2, u);
 		Vector3 p0 = nodes[Math.Max(segment - 1, 0)], p3 = nodes[Math.Min(segment + 2, last)];
 		return 0.5f * (2f * p1 + (p2 - p0) * u + (2f * p0 - 5f * p1 + 4f * p2 - p3) * (u * u) + (3f * p1 - p0 - 3f * p2 + p3) * (u * u * u));
 	}

@@ -91,22 +91,11 @@ namespace UnityEngine
 
 	public sealed class Animation : Behaviour
 	{
-		string playing;
-
-		public bool IsPlaying(string name) { return playing == name; }
-
 		public bool Play(string animation) { return Play(animation, PlayMode.StopSameLayer); }
 
-		public bool Play(string animation, PlayMode mode)
-		{
-			playing = animation;
-			return true;
-		}
+		public bool Play(string animation, PlayMode mode) { return true; }
 
-		public void Stop(string name)
-		{
-			if (playing == name) playing = null;
-		}
+		public void Stop(string name) { }
 	}
 
 	public sealed class Rigidbody : Component

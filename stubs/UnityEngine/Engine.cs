@@ -384,14 +384,12 @@ namespace UnityEngine
 	public sealed class WWW : YieldInstruction
 	{
 		public string error { get; private set; }
-		public byte[] bytes { get; private set; }
 
 		public static WWW LoadFromCacheOrDownload(string url, int version)
 		{
 			var www = new WWW();
 			string file = url.StartsWith("file://") ? url.Substring(7) : url;
-			if (File.Exists(file)) www.bytes = File.ReadAllBytes(file);
-			else www.error = "Couldn't open file " + file;
+			if (!File.Exists(file)) www.error = "Couldn't open file " + file;
 			return www;
 		}
 	}

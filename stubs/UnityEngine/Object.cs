@@ -193,15 +193,13 @@ namespace UnityEngine
 		public GameObject gameObject { get; internal set; }
 
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 		public Transform transform { get { return gameObject.transform; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
 
 		public Camera camera { get { return gameObject.camera; } }
 		public Renderer renderer { get { return gameObject.renderer; } }
-		public Animation animation { get { return gameObject.animation; } }
 		public AudioSource audio { get { return gameObject.audio; } }
 		public Rigidbody rigidbody { get { return gameObject.rigidbody; } }
 
