@@ -61,5 +61,16 @@ namespace Tests
 			Assert.Equal("70", play.Text("topCenter", "timet"));
 			Assert.Equal(0f, staticVars.score);
 		});
+
+		[Fact]
+		public void Share_on_the_results_opens_the_store_page_on_pc() => Fresh.Run(() =>
+		{
+			var play = new Play();
+			Finish(play, 0f);
+			play.Do("release UpArrow", "wait 700");
+			string printed = play.Do("click msg/faceb");
+			Assert.Contains("analytics: " + staticVars.gameName + "/Get On Google Play Button", printed);
+			Assert.Contains("open url: http://www.gamestudio.example/android.php?", printed);
+		});
 	}
 }

@@ -4,6 +4,7 @@ using Host;
 using pumpkin.display;
 using pumpkin.text;
 using UnityEngine;
+using Xunit;
 
 namespace Tests
 {
@@ -23,12 +24,13 @@ namespace Tests
 			game = new Game(prefs, obb, output);
 		}
 
-		/// <summary>Runs the commands and gives back what they printed.</summary>
+		/// <summary>Runs the commands and gives back what they printed; a script's exception fails the test.</summary>
 		public string Do(params string[] commands)
 		{
 			foreach (string command in commands) game.Command(command);
 			string printed = output.ToString().Substring(read);
 			read += printed.Length;
+			Assert.DoesNotContain("exception:", printed);
 			return printed;
 		}
 

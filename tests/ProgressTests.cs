@@ -91,7 +91,6 @@ namespace Tests
 			Assert.Equal(49, play.Clip("goalMC/mc").currentFrame);
 			Assert.Equal("finStars0", play.Clip("mc/score/starsC/stars").currentLabel);
 			Assert.Contains("i coins 4", play.Saved);
-			Assert.Contains("open url: http://www.gamestudio.example/android.php", play.Do("click msg/faceb"));
 			Assert.Contains("utm_source=moreGames_Button", play.Do("click moreGamesMC"));
 			Assert.Contains("utm_source=lantavik_logo", play.Do("click lantavikMC/lantavikb"));
 			play.Do("click continueMC", "wait 30");

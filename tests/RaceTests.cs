@@ -88,16 +88,6 @@ namespace Tests
 		});
 
 		[Fact]
-		public void Speed_is_shown_in_mph_when_chosen() => Fresh.Run(() =>
-		{
-			var play = new Play("s tipoVel mp/h");
-			play.Race();
-			play.Do("hold UpArrow", "wait 400");
-			Assert.Equal("mp/h", play.Text("topLeft", "tipot"));
-			Assert.Equal(Mathf.CeilToInt(staticVars.velocidadAuto / 75f * 220f * 0.6213712f).ToString("000"), play.Text("topLeft", "speedt"));
-		});
-
-		[Fact]
 		public void Pause_freezes_the_race_under_the_options_and_close_resumes_it() => Fresh.Run(() =>
 		{
 			var play = new Play();
@@ -113,6 +103,7 @@ namespace Tests
 			play.Do("click speedb");
 			Assert.Equal("mp/h", play.Text("topLeft", "tipot"));
 			play.Do("click topRight/closeb", "wait 2");
+			Assert.Equal(Mathf.CeilToInt(staticVars.velocidadAuto / 75f * 220f * 0.6213712f).ToString("000"), play.Text("topLeft", "speedt"));
 			Assert.Equal(1f, Time.timeScale);
 			Assert.NotEqual(where, staticVars.carReal.position);
 			play.Do("click pauseb");
