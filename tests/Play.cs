@@ -76,7 +76,8 @@ namespace Tests
 		/// </summary>
 		public string Drive(int frames, Func<Vector3> aim = null, Func<bool> until = null, float cruise = 0f)
 		{
-			string held = null, printed = "";
+			string held = null;
+			int from = read;
 			for (int i = 0; i < frames && (until == null || !until()); i++)
 			{
 				if (cruise > 0f) Do((staticVars.velocidadAuto < cruise ? "hold" : "release") + " UpArrow");
@@ -94,10 +95,10 @@ namespace Tests
 						held = wanted;
 					}
 				}
-				printed += Do("wait 1");
+				Do("wait 1");
 			}
 			if (held != null) Do("release " + held);
-			return printed;
+			return output.ToString().Substring(from, read - from);
 		}
 	}
 }
