@@ -71,7 +71,7 @@ public class siguePath:MonoBehaviour{
 		enCambioCarril=false;
 		idAuto=staticVars.idAuto;
 		staticVars.speedAutos[idAuto]=velocidad;
-		staticVars.muerteAutos[idAuto]=false;
+		staticVars.muerteAutos[idAuto]=true;
 		porcentaje=0;
 		auto=this.transform;
 		rotacionIni=carroseriaPivote.localEulerAngles;
@@ -134,10 +134,10 @@ public class siguePath:MonoBehaviour{
 	
 	private bool comparaAutos(){
 		
-		// Spawning is refused while any other car is within 0.002 of the spawn progress; the car
-		// tries again on the next frame.
+		// Spawning is refused while any other car on the road is within 0.002 of the spawn progress;
+		// the car tries again on the next frame.
 		for(int i=0;i<staticVars.idAuto;i++){
-			if(i!=idAuto){
+			if(i!=idAuto && !staticVars.muerteAutos[i]){
 				if(Mathf.Abs(staticVars.porcentajeAutos[i]-porcentaje)<0.002f)return false;
 			}
 		}
@@ -348,7 +348,7 @@ public class siguePath:MonoBehaviour{
 		// pivot position.
 		if(_tweenCambio!=null)_tweenCambio.destroy();
 		_tweenCambio=Go.to(carroseriaPivote,tiempo,new GoTweenConfig().localPosition(siguientePos,false).setEaseType(GoEaseType.Linear));
-		enCambioCarril=false;
+		_tweenCambio.setOnCompleteHandler((c)=>finCambioCarril());
 	}
 	
 	private void finCambioCarril(){

@@ -42,6 +42,19 @@ namespace Tests
 		});
 
 		[Fact]
+		public void Cars_given_the_same_appearance_offset_still_come_back_one_after_another() => Fresh.Run(() =>
+		{
+			var play = new Play();
+			play.Race();
+			for (int i = 0; i < staticVars.totalAutos; i++) GameObject.Find("auto" + (i + 1)).GetComponent<siguePath>().aparicion = 0.03f;
+			play.Do("hold UpArrow");
+			play.Drive(6000);
+			int alive = 0;
+			for (int i = 0; i < staticVars.totalAutos; i++) if (!staticVars.muerteAutos[i]) alive++;
+			Assert.True(alive > 3);
+		});
+
+		[Fact]
 		public void A_car_rammed_hard_spins_away_fades_and_comes_back_later() => Fresh.Run(() =>
 		{
 			var play = new Play();
