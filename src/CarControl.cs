@@ -233,6 +233,7 @@ public class CarControl : MonoBehaviour {
 	public void GanaTiempo(){
 		staticVars.touchFrenoDer = 0;
 		staticVars.touchFrenoIzq = 0;
+		if(!frenado)return;
 		frenada = 1f;
 		LevantadaActual -= anguloLevantadaAcelerar;
 		restAngle = false;

@@ -114,13 +114,18 @@ namespace Tests
 			play.Do("release DownArrow");
 			play.Drive(3000, until: () => play.Text("topCenter", "timet") == "05");
 			Assert.Null(play.Clip("checkPoint"));
+			float pitch = play.Car.carroseria.transform.localEulerAngles.z;
 			play.Do("hold UpArrow");
 			UniSwfControl hud = GameObject.Find("camara2D").GetComponent<UniSwfControl>();
-			bool timedOut = false;
-			play.Drive(600, until: () => (timedOut |= hud.lose) && play.Clip("checkPoint") != null);
-			Assert.True(timedOut);
+			play.Drive(600, until: () => hud.lose);
+			Assert.True(hud.lose);
+			// Tapping the brake after the time out; the checkpoint comes on the frame after a release.
+			bool held = true;
+			play.Drive(600, until: () => { play.Do((held ? "release" : "hold") + " DownArrow"); held = !held; return play.Clip("checkPoint") != null; });
+			Assert.False(held);
 			Assert.False(hud.lose);
 			play.Do("wait 200");
+			Assert.InRange(play.Car.carroseria.transform.localEulerAngles.z, pitch - 0.1f, pitch + 0.1f);
 			Assert.True(play.Car.enabled);
 			Assert.True(staticVars.velocidadAuto > 5f);
 			Assert.InRange(int.Parse(play.Text("topCenter", "timet")), 38, 45);
