@@ -103,8 +103,8 @@ public class CarSoundManager : MonoBehaviour {
 	}
 
 	public void StopEngine(){
-		if(mainEngine.isPlaying){
-			toStop.Add(audio, audio.volume);
+		if(mainEngine.isPlaying && !toStop.ContainsKey(mainEngine)){
+			toStop.Add(mainEngine, mainEngine.volume);
 		}
 	}
 

@@ -393,7 +393,7 @@ public class UniSwfControl : MonoBehaviour {
 			velocidadActual = 1;
 		}
 
-		if(y <= 16){
+		if(velocidadActual <= 16){
 			velMC.gotoAndStop(velocidadActual);
 			velMC2.gotoAndStop(1);
 		}else if(y>0){

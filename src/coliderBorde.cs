@@ -174,7 +174,7 @@ public class coliderBorde : MonoBehaviour
 						// contact.
 						if(staticVars.velocidadAuto>=staticVars.velMax*0.75f){
 							staticVars.velocidadAuto*=0.65f;
-							staticVars.velVector.x=-6;
+							staticVars.velVector.x=6;
 						    staticVars.velVector.y=60;
 						    staticVars.velVector.z=0;
 							staticVars.lado="izq";

@@ -248,11 +248,11 @@ public class optionsContainer:System.Object
 	/// opened.
 	/// </summary>
 	private void mataOpciones(){
-		closebMC.addEventListener(MouseEvent.MOUSE_DOWN, closeOptions);
-		speedbMC.addEventListener(MouseEvent.MOUSE_DOWN, speed);
-		controlbMC.addEventListener(MouseEvent.MOUSE_DOWN, control);
-		mutebMC.addEventListener(MouseEvent.MOUSE_DOWN, mute);
-		moreoptbMC.addEventListener(MouseEvent.MOUSE_DOWN, moreGames);
+		closebMC.removeEventListener(MouseEvent.MOUSE_DOWN, closeOptions);
+		speedbMC.removeEventListener(MouseEvent.MOUSE_DOWN, speed);
+		controlbMC.removeEventListener(MouseEvent.MOUSE_DOWN, control);
+		mutebMC.removeEventListener(MouseEvent.MOUSE_DOWN, mute);
+		moreoptbMC.removeEventListener(MouseEvent.MOUSE_DOWN, moreGames);
 
 		stage.removeChild(centerOptMC);
 		stage.removeChild(topRightOptMC);
