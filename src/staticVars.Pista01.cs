@@ -513,7 +513,7 @@ public static partial class staticVars
 
         // This is a scratch value for the swap inside the loop. It holds the original second
         // component only for the time it takes to move it into z.
-        float tmpS;
+        float y;
         // The raw table lists each point as (along, across, height). This loop rewrites every
         // point in place into the game's layout (-along, height, -across). For example, point 1 =
         // (7.18335, 117.961975, 22.83245) becomes (-7.18335, 22.83245, -117.961975). The array is
@@ -530,13 +530,13 @@ public static partial class staticVars
             // The old y is saved before the line below overwrites it. Swapping the two lines, or
             // assigning y and z without the temporary, would copy z into both components and lose
             // the original y.
-            tmpS = pista01p[i].y;
+            y = pista01p[i].y;
             // The game's height axis takes the raw third value here, so the zeros in the table
             // become points at height 0 in the game.
             pista01p[i].y = pista01p[i].z;
             // The old second component is negated on its way into z, so its sign flips just as x
             // does. A raw value of 117.98938 ends up as z = -117.98938.
-            pista01p[i].z = -tmpS;
+            pista01p[i].z = -y;
         }
         // The spline is built from the converted points, so it has to come after the loop. Passing
         // false asks GoKit for curved segments through the points rather than straight lines

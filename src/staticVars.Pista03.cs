@@ -489,7 +489,7 @@ public static partial class staticVars
         pista01p[457] = new Vector3(6089.584f, -317.63586f, 68.24337f);
         // Temporary holder for the raw y. The swap below overwrites y before z is assigned, so the
         // old y has to be saved first.
-        float num = 0f;
+        float y = 0f;
         // Runs over the whole array, so the conversion applies to every waypoint exactly once per
         // call.
         for (int i = 0; i < pista01p.Length; i++)
@@ -498,13 +498,13 @@ public static partial class staticVars
             // points were held in a List<Vector3>, the indexer would return a copy, and these
             // field assignments would not compile.
             pista01p[i].x = -pista01p[i].x;
-            num = pista01p[i].y;
+            y = pista01p[i].y;
             // Raw z becomes the game's vertical axis, which is why the raw z column reads as
             // height.
             pista01p[i].y = pista01p[i].z;
             // Negating the saved raw y completes the rotation. Skipping the minus sign would leave
             // an extra mirror in the game z.
-            pista01p[i].z = -num;
+            pista01p[i].z = -y;
         }
         // Built only after the conversion, so the spline sees game-space coordinates. If this line
         // ran before the loop, the path would follow the raw orientation. In GoKit the second

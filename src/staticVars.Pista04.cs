@@ -488,9 +488,9 @@ public static partial class staticVars
     pista01p[1] = new Vector3(6069.615f, -317.6359f, 67.132805f);
     pista01p[0] = new Vector3(6089.584f, -317.63586f, 68.24337f);
 
-    // temp holds the original y while y is overwritten with z, so that z can still get the old y
-    // value. Without it, z would receive the already-replaced value.
-    float temp = 0;
+    // y holds the point's original y while that y is overwritten with z, so that z can still get
+    // the old value. Without it, z would receive the already-replaced value.
+    float y = 0;
     // Turns each raw point (x, y, z) into the world point (-x, z, -y). For example, index 0
     // (6089.584, -317.63586, 68.24337) becomes (-6089.584, 68.24337, 317.63586), and index 457
     // (79.20923, -39.422012, 55.033936) becomes (-79.20923, 55.033936, 39.422012). This mapping
@@ -506,9 +506,9 @@ public static partial class staticVars
 
       // The raw second and third components swap roles here. The raw third value becomes height
       // (world y), and the raw second value, negated, becomes world z.
-      temp = pista01p[i].y;
+      y = pista01p[i].y;
       pista01p[i].y = pista01p[i].z;
-      pista01p[i].z = -temp;
+      pista01p[i].z = -y;
     }
 
     // The spline is built only after every point has been converted. Building it before the loop

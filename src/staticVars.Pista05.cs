@@ -464,7 +464,7 @@ public static partial class staticVars{
 
         // Temporary holder for the original second component during the swap. Without it, the
         // value would be overwritten before being copied.
-        float a = 0f;
+        float y = 0f;
         for (int i = 0; i < staticVars.pista01p.Length; i++)
         {
             // The loop remaps (x, y, z) to (-x, z, -y). For point 13, (-2613.922, -64.737686,
@@ -472,13 +472,13 @@ public static partial class staticVars{
             // becomes the vertical axis. The mapping is not idempotent: running it twice yields
             // (x, -y, -z), so the loop must run exactly once on freshly assigned data.
             staticVars.pista01p[i].x = -staticVars.pista01p[i].x;
-            // Save y before line 464 replaces it. Swapping the order of these two lines would copy
-            // z into both axes.
-            a = staticVars.pista01p[i].y;
+            // Save y before the line after this one replaces it. Swapping the order of these two
+            // lines would copy z into both axes.
+            y = staticVars.pista01p[i].y;
             staticVars.pista01p[i].y = staticVars.pista01p[i].z;
             // Uses the saved value, negated, to complete the swap. Reading pista01p[i].y here
             // would give the already-replaced z.
-            staticVars.pista01p[i].z = -a;
+            staticVars.pista01p[i].z = -y;
         }
 
         // The spline is built only after the conversion, so it uses game-axis coordinates.
