@@ -79,9 +79,9 @@ public class AddCarToStage : MonoBehaviour {
 		gameObject.GetComponent<UniSwfControl>().car = movement;
 		movement.enabled = false;
 		
-		limiteGiroAuto incarCross = auto.GetComponentInChildren<limiteGiroAuto>();
-		gameObject.GetComponent<UniSwfControl>().limiteGiro = incarCross;
-		incarCross.enabled = false;
+		limiteGiroAuto limiteGiro = auto.GetComponentInChildren<limiteGiroAuto>();
+		gameObject.GetComponent<UniSwfControl>().limiteGiro = limiteGiro;
+		limiteGiro.enabled = false;
 		
 		movement.inicializaCamara();
 		movement.perdiste = gameObject.GetComponent<UniSwfControl>();

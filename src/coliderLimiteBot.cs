@@ -17,7 +17,7 @@ public class coliderLimiteBot : MonoBehaviour {
 	//cuando inicia el trigger
 	void OnTriggerEnter(Collider collider){
 		if(collider.tag == "coliderLimiteBot"){
-			staticVars.deneterColiderLimite = true;
+			staticVars.detenerColiderLimite = true;
 			
 		}
 	}
@@ -25,7 +25,7 @@ public class coliderLimiteBot : MonoBehaviour {
 	//cuando termina el trigger
 	void OnTriggerExit(Collider collider){
 		if(collider.tag == "coliderLimiteBot"){
-			staticVars.deneterColiderLimite = false;
+			staticVars.detenerColiderLimite = false;
 		}
 	}
 }

@@ -36,7 +36,7 @@ public class limiteGiroAuto : MonoBehaviour {
 	// Update is called once per frame
 	void LateUpdate () {
 		// The point stops advancing while the limit trigger is held.
-		if(!staticVars.deneterColiderLimite){
+		if(!staticVars.detenerColiderLimite){
 
 			Vector3 puntoAModificar = staticVars.path.getPointOnPath(porcentaje);
 			

@@ -307,9 +307,9 @@ public class siguePath:MonoBehaviour{
 		      );
 			
 			//girando
-			Vector3 temporal=new Vector3(carroseriaPivote.localEulerAngles.x,180*vueltas,carroseriaPivote.localEulerAngles.z);
+			Vector3 rotacionFinal=new Vector3(carroseriaPivote.localEulerAngles.x,180*vueltas,carroseriaPivote.localEulerAngles.z);
 			
-			Go.to(carroseriaPivote,1.7f,new GoTweenConfig().localRotation(temporal,true).setEaseType(GoEaseType.SineOut));
+			Go.to(carroseriaPivote,1.7f,new GoTweenConfig().localRotation(rotacionFinal,true).setEaseType(GoEaseType.SineOut));
 			
 			_tween=Go.to(materialT,1.85f,new GoTweenConfig().materialColor(new Color(1f,1f,1f,0f),"_Color",false).setEaseType(GoEaseType.SineOut));
 			
@@ -325,7 +325,7 @@ public class siguePath:MonoBehaviour{
 			
 			
 		}
-		ajustarCamara();
+		ajustarDireccion();
 	}
 	
 	
@@ -370,7 +370,7 @@ public class siguePath:MonoBehaviour{
 		UnityEngine.Debug.Log("fin muerte");
 	}
 	
-	private void ajustarCamara(){
+	private void ajustarDireccion(){
 		if(!muerto){
 			// The car faces a point 0.002 further along the path, smoothed by factorRotacion.
 			Quaternion LookAngle=Quaternion.LookRotation(staticVars.path.getPointOnPath(porcentaje+0.002f)-auto.position);

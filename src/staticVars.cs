@@ -40,7 +40,7 @@ public static partial class staticVars
 	public static TextField scoreMC;
 	public static float distanciaIni = 0;
 	public static float distanciaFin = 0;
-	public static bool deneterColiderLimite = false;
+	public static bool detenerColiderLimite = false;
 	public static float porcentajeActual = 0;
 	public static int tipoChoque = 0;
 
@@ -212,7 +212,7 @@ public static partial class staticVars
 		touchFrenoDer = 0;
 		distanciaIni = 0;
 		distanciaFin = 0;
-		deneterColiderLimite = false;
+		detenerColiderLimite = false;
 		porcentajeActual = 0;
 		tipoChoque = 0;
 	}

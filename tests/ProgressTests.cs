@@ -46,7 +46,7 @@ namespace Tests
 
 			play.Do("release UpArrow", "hold DownArrow", "wait 400");
 			Assert.Equal(0f, staticVars.velocidadAuto);
-			Assert.True(staticVars.deneterColiderLimite);
+			Assert.True(staticVars.detenerColiderLimite);
 			float progress = staticVars.porcentajeActual;
 			play.Do("wait 120");
 			Assert.Equal(progress, staticVars.porcentajeActual);
