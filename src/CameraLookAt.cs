@@ -13,9 +13,8 @@ public class CameraLookAt : MonoBehaviour {
 	
 	void LateUpdate()
 	{
-		Vector3 heading = target.position;
 		// Turns toward the target's position as seen from this camera.
-		Quaternion rotation = Quaternion.LookRotation(heading - transform.position);
+		Quaternion rotation = Quaternion.LookRotation(target.position - transform.position);
 		// With factorRotacion 6 at 60 fps, each frame covers about a tenth of the remaining angle.
 		transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * factorRotacion);
     }

@@ -141,7 +141,6 @@ public class CarControl : MonoBehaviour {
 			staticVars.porcentajeActual+=0.000015f * staticVars.deltaTime*60/1.3f;
 			staticVars.velVector.x=0;
 			staticVars.velVector.y=0;
-			staticVars.velVector.y=0;
 			enChoqueBorde = false;
 			staticVars.enChoque=false;
 			if(staticVars.lado=="izq"){
@@ -362,7 +361,7 @@ public class CarControl : MonoBehaviour {
 				if(!staticVars.pcVersion){
 					velActual+=aceleration*staticVars.deltaTime*60* frenada;
 				}else{
-					if(!frenado && (Input.GetKey((KeyCode.UpArrow))||Input.GetKey((KeyCode.X)))){
+					if(!frenado && (Input.GetKey(KeyCode.UpArrow)||Input.GetKey(KeyCode.X))){
 						if(!frenado){
 							velActual+=aceleration*staticVars.deltaTime*60* frenada;
 						}
@@ -370,7 +369,7 @@ public class CarControl : MonoBehaviour {
 					}else{
 						if(!frenado){
 							if(velActual>0){
-								velActual-=aceleration*staticVars.deltaTime*60* frenada / 1f;
+								velActual-=aceleration*staticVars.deltaTime*60* frenada;
 							}else{
 								velActual=0;
 							}
@@ -378,7 +377,7 @@ public class CarControl : MonoBehaviour {
 						}else{
 							// frenada is negative while braking, so adding it slows the car.
 							if(velActual>0){
-								velActual+=aceleration*staticVars.deltaTime*60* frenada / 1f;
+								velActual+=aceleration*staticVars.deltaTime*60* frenada;
 							}else{
 								velActual=0;
 							}

@@ -385,9 +385,7 @@ public class UniSwfControl : MonoBehaviour {
 		
 		float y = ( slope * (staticVars.velocidadAuto - min_x) + min_y );
 
-		int velocidadActual;
-
-		velocidadActual = Mathf.FloorToInt(y);
+		int velocidadActual = Mathf.FloorToInt(y);
 
 		if(velocidadActual == 0){
 			velocidadActual = 1;
@@ -445,7 +443,7 @@ public class UniSwfControl : MonoBehaviour {
 
 				// Levels are 1-based and the arrays and PlayerPrefs keys are 0-based, so level 3
 				// is stored as "score_track2". The best score is only overwritten when beaten.
-				if((int)staticVars.scoreLevels[staticVars.currentLevel - 1] < (int)staticVars.score){
+				if(staticVars.scoreLevels[staticVars.currentLevel - 1] < (int)staticVars.score){
 					PlayerPrefs.SetInt("score_track"+(staticVars.currentLevel - 1), (int)staticVars.score);
 					staticVars.scoreLevels[staticVars.currentLevel - 1] = (int)staticVars.score;
 				}
@@ -454,7 +452,7 @@ public class UniSwfControl : MonoBehaviour {
 				// under 150 gives 3, under 160 gives 2, and anything else gives 1. A stored count
 				// is only raised, never lowered.
 				if(staticVars.tiempoTotalPista < 130){
-					if((int)staticVars.starsLevels[staticVars.currentLevel - 1] < 5){
+					if(staticVars.starsLevels[staticVars.currentLevel - 1] < 5){
 						PlayerPrefs.SetInt("stars_track"+(staticVars.currentLevel - 1), 5);
 						staticVars.starsLevels[staticVars.currentLevel - 1] = 5;
 					}
@@ -462,7 +460,7 @@ public class UniSwfControl : MonoBehaviour {
 					starsAux = 5;
 
 				}else if(staticVars.tiempoTotalPista < 140){
-					if((int)staticVars.starsLevels[staticVars.currentLevel - 1] < 4){
+					if(staticVars.starsLevels[staticVars.currentLevel - 1] < 4){
 						PlayerPrefs.SetInt("stars_track"+(staticVars.currentLevel - 1), 4);
 						staticVars.starsLevels[staticVars.currentLevel - 1] = 4;
 					}
@@ -470,7 +468,7 @@ public class UniSwfControl : MonoBehaviour {
 					starsAux = 4;
 
 				}else if(staticVars.tiempoTotalPista < 150){
-					if((int)staticVars.starsLevels[staticVars.currentLevel - 1] < 3){
+					if(staticVars.starsLevels[staticVars.currentLevel - 1] < 3){
 						PlayerPrefs.SetInt("stars_track"+(staticVars.currentLevel - 1), 3);
 						staticVars.starsLevels[staticVars.currentLevel - 1] = 3;
 					}
@@ -478,7 +476,7 @@ public class UniSwfControl : MonoBehaviour {
 					starsAux = 3;
 
 				}else if(staticVars.tiempoTotalPista < 160){
-					if((int)staticVars.starsLevels[staticVars.currentLevel - 1] < 2){
+					if(staticVars.starsLevels[staticVars.currentLevel - 1] < 2){
 						PlayerPrefs.SetInt("stars_track"+(staticVars.currentLevel - 1), 2);
 						staticVars.starsLevels[staticVars.currentLevel - 1] = 2;
 					}
@@ -486,7 +484,7 @@ public class UniSwfControl : MonoBehaviour {
 					starsAux = 2;
 
 				}else{
-					if((int)staticVars.starsLevels[staticVars.currentLevel - 1] < 1){
+					if(staticVars.starsLevels[staticVars.currentLevel - 1] < 1){
 						PlayerPrefs.SetInt("stars_track"+(staticVars.currentLevel - 1), 1);
 						staticVars.starsLevels[staticVars.currentLevel - 1] = 1;
 					}

@@ -32,11 +32,10 @@ public class mataAuto : MonoBehaviour {
 				}
 				
 				//sonido de que paso un auto
-				pass[(int)(Mathf.Floor(Random.Range(0, 2)))].Play();
+				pass[Random.Range(0, 2)].Play();
 				
 				//se da formato a la puntuacion el texto: 0,000 se coloca solo donde el puntaje sea mayor a 1000
-				string _score = staticVars.configScore(staticVars.score.ToString());
-				staticVars.scoreMC.text = _score;
+				staticVars.scoreMC.text = staticVars.configScore(staticVars.score.ToString());
 				
 				control.trasladar();
 				

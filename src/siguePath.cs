@@ -106,7 +106,7 @@ public class siguePath:MonoBehaviour{
 		carriles[3]=7.969512f;
 		
 		// Random.Range with int arguments excludes the upper bound, so the lane is 0 to 3.
-		carril=(int)Mathf.Floor(UnityEngine.Random.Range(0,4));
+		carril=UnityEngine.Random.Range(0,4);
 		
 		carroseriaPivote.localPosition= new Vector3(carriles[carril],carroseriaPivote.localPosition.y,carroseriaPivote.localPosition.z);
 		
@@ -223,7 +223,7 @@ public class siguePath:MonoBehaviour{
 				//veamos si no hay un auto adelante a choque
 				int autoAdelante=BuscaAutoAdelante();
 				if(autoAdelante!=-1 ){
-					int movidita=(int)Mathf.Floor(UnityEngine.Random.Range(0,2));//izq o der
+					int movidita=UnityEngine.Random.Range(0,2);//izq o der
 					int autoIzq=-1;
 					int autoDer=-1;
 					string folowThis=string.Empty;
