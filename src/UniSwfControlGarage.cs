@@ -284,7 +284,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 				
 				// The lines below still run when the bound check fails, so pressing at either end
 				// just refreshes the current track's score and stars.
-				starsMC.gotoAndStop("finStars"+0);
+				starsMC.gotoAndStop("finStars0");
 				
 				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 				
@@ -329,7 +329,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 			
 			// indexPista stays within 1 to 6; texturas and texturasLock are indexed with
 			// indexPista-1, starsLevels and scoreLevels with nivelPista()-1.
-			if(indexPista < 6){
+			if(indexPista < staticVars.totalTracks){
 				indexPista = indexPista+1;
 				
 				if(staticVars.pcVersion){
@@ -357,7 +357,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 				}
 			}
 				
-				starsMC.gotoAndStop("finStars"+0);
+				starsMC.gotoAndStop("finStars0");
 			
 				scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 				
@@ -473,7 +473,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 			
 			scoreMC.text = staticVars.configScore(staticVars.scoreLevels[nivelPista()-1].ToString());
 			
-			starsMC.gotoAndStop("finStars"+0);
+			starsMC.gotoAndStop("finStars0");
 			
 			if(staticVars.starsLevels[nivelPista()-1] > 0){
 				starsMC.gotoAndPlay("finStars0");
