@@ -226,7 +226,7 @@ public class siguePath:MonoBehaviour{
 					int movidita=UnityEngine.Random.Range(0,2);//izq o der
 					int autoIzq=-1;
 					int autoDer=-1;
-					string folowThis=string.Empty;
+					string ladoCambio=string.Empty;
 					
 					if(movidita==0){
 						autoIzq=BuscaAutoIzq();
@@ -235,26 +235,26 @@ public class siguePath:MonoBehaviour{
 							// The first side is tried at random; if it is blocked, the other side
 							// is used only when it is free and inside lanes 0 to 3.
 							if(autoDer==-1 && carril<3){
-								folowThis="der";
+								ladoCambio="der";
 							}
 						}else if(carril>0){
-							folowThis="izq";
+							ladoCambio="izq";
 						}
 					}else{
 						autoDer=BuscaAutoDer();
 						if(autoDer!=-1){
 							autoIzq=BuscaAutoIzq();
 							if(autoIzq==-1 && carril>0){
-								folowThis="izq";
+								ladoCambio="izq";
 							}
 						}else if(carril<3){
-							folowThis="der";
+							ladoCambio="der";
 						}
 					}
 					
-					if(folowThis!=string.Empty){
+					if(ladoCambio!=string.Empty){
 						enCambioCarril=true;
-						cambiaCarril(folowThis);
+						cambiaCarril(ladoCambio);
 					}
 					else{
 						//si no podemos movernos a los lados tenemos que disminuir la velocidad de este auto
